@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IHittable {
+   void hit();
+   void playerhit();
+}
