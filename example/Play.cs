@@ -56,8 +56,6 @@ public static class Play
         {
             Load(SceneManager.Requested);
         }
-        Input.Down = Input.Up = null;
-        GUI.Clicked = null;
     }
 
     static void Load(string Scene)
