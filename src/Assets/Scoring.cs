@@ -3,17 +3,17 @@ using UnityEngine;
 public class Scoring : MonoBehaviour
 {
     public float Score;
-    SpriteRenderer IsScoring;
+    SpriteRenderer SpriteRender;
 
     void Start()
     {
         Score = 0;
-        IsScoring = GetComponent<SpriteRenderer>();
+        SpriteRender = GetComponent<SpriteRenderer>();
     }
 
     void Update()
     {
-        if(IsScoring.color.a == 1)
+        if(SpriteRender.color.a == 1)
         {
             Score += 0.01F;
             PlayerPrefs.SetFloat("EndScore", Score); //Whenever the player is opaque, their score increases by a small rate
